@@ -109,7 +109,7 @@ namespace LicenseScanner
 
             if (codebase.StartsWith("file:///"))
             {
-                codebase = codebase.Substring(8);
+                codebase = new Uri(codebase).LocalPath;
             } 
 
             FileInfo fi = new FileInfo(codebase);
