@@ -177,11 +177,12 @@ namespace LicenseScanner
 		{
 			GroupBox box = new GroupBox();
 			box.AutoSize = true;
+			box.AutoSizeMode = AutoSizeMode.GrowAndShrink;
 			box.Text = caption;
 			TableLayoutPanel table = new TableLayoutPanel();
 			table.AutoSize = true;
 			table.ColumnCount = 2;
-			table.Dock = DockStyle.Fill;
+			table.Location = new Point(6, 18);
 			box.Controls.Add(table);
 			panelGroups.Controls.Add(box);
 			return table;
