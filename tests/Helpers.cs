@@ -47,7 +47,7 @@ namespace LicenseScanner.Tests
 
 	/// <summary>
 	/// Answers the modal dialogs that the code under test opens, one answer each, in order, from a UI timer
-	/// on the test's thread, and keeps the text each of them showed.
+	/// on the test's thread, and keeps the text each of them showed. One past the answers is cancelled.
 	/// </summary>
 	public sealed class Dialogs : IDisposable
 	{
@@ -63,11 +63,14 @@ namespace LicenseScanner.Tests
 			timer.Tick += delegate
 			{
 				Form dialog = Application.OpenForms.Cast<Form>().ToList().LastOrDefault(f => f.Modal && f.Visible && !answered.Contains(f));
-				if (dialog == null || answers.Length == 0 || this.answers.Count == 0)
+				if (dialog == null)
 					return;
 				answered.Add(dialog);
 				Shown.Add(TextOf(dialog));
-				this.answers.Dequeue()(dialog);
+				if (this.answers.Count > 0)
+					this.answers.Dequeue()(dialog);
+				else
+					dialog.DialogResult = DialogResult.Cancel; // not expected: the test fails instead of hanging
 			};
 			timer.Start();
 		}
