@@ -1,4 +1,5 @@
 using System;
+using System.Collections.Generic;
 using System.Drawing;
 using System.Drawing.Imaging;
 using System.IO;
@@ -53,12 +54,14 @@ namespace LicenseScanner.Tests
 		const string Jane = "NameFirst=Jane;NameMiddle=Q;NameLast=Doe;Address=1 Main St;City=Richmond;State=VA;Zip=23220;license=A123;DateOfBirth=2/3/1980";
 		const string John = "NameFirst=John;NameMiddle=R;NameLast=Roe;Address=2 Oak St;City=Norfolk;State=VA;Zip=23510;license=B456;DateOfBirth=4/5/1975";
 
-		void Tick(params Action<Form>[] answers)
+		/// <summary>The scanner timer's tick, with answers for the dialogs it opens; gives their texts.</summary>
+		List<string> Tick(params Action<Form>[] answers)
 		{
 			using (var dialogs = new Dialogs(answers))
 			{
 				Program.Call(form, "timer1_Tick", form, EventArgs.Empty);
 				Assert.True(answers.Length == dialogs.Shown.Count, string.Join("\n", dialogs.Shown));
+				return dialogs.Shown;
 			}
 		}
 
@@ -84,19 +87,11 @@ namespace LicenseScanner.Tests
 		{
 			scanner.CalibrateScanner();
 			PutCard(200, "NameFirst=Jane;NameLast=Doe;Zip=23220");
-			using (var dialogs = new Dialogs(Dialogs.OK))
-			{
-				Program.Call(form, "timer1_Tick", form, EventArgs.Empty);
-				Assert.Contains("This card did not scan properly", dialogs.Shown.Single());
-			}
+			Assert.Contains("This card did not scan properly", Tick(Dialogs.OK).Single());
 			Assert.Null(Entry);
 
 			PutCard(201, Jane.Replace("Zip=23220", "Zip=232"));
-			using (var dialogs = new Dialogs(Dialogs.OK))
-			{
-				Program.Call(form, "timer1_Tick", form, EventArgs.Empty);
-				Assert.Contains("Unable to read entire license", dialogs.Shown.Single());
-			}
+			Assert.Contains("Unable to read entire license", Tick(Dialogs.OK).Single());
 			Assert.Equal("232", Entry.Zip);
 		}
 
@@ -134,11 +129,7 @@ namespace LicenseScanner.Tests
 		public void CalibrateAndCleanTakeTheirCards()
 		{
 			PutCard(200, "");
-			using (var dialogs = new Dialogs(Dialogs.OK))
-			{
-				Program.Call(form, "timer1_Tick", form, EventArgs.Empty);
-				Assert.Contains("The scanner needs to be calibrated", dialogs.Shown.Single());
-			}
+			Assert.Contains("The scanner needs to be calibrated", Tick(Dialogs.OK).Single());
 			Assert.Equal(0, scanner.IsNeedCalibration);
 			Assert.Equal(0, scanner.PaperInTray);
 			Assert.Null(Entry);
