@@ -70,7 +70,10 @@ namespace LicenseScanner.Tests
 				if (this.answers.Count > 0)
 					this.answers.Dequeue()(dialog);
 				else
-					dialog.DialogResult = DialogResult.Cancel; // not expected: the test fails instead of hanging
+				{
+					Console.WriteLine("Unexpected dialog, cancelled: " + Shown.Last());
+					dialog.DialogResult = DialogResult.Cancel; // the test fails instead of hanging
+				}
 			};
 			timer.Start();
 		}
