@@ -1,4 +1,5 @@
 using System;
+using System.Collections.Generic;
 using System.IO;
 using System.Linq;
 using System.Reflection;
@@ -55,12 +56,14 @@ namespace LicenseScanner.Tests
 			return combo.Items.Cast<object>().Select(combo.GetItemText).ToArray();
 		}
 
-		static void Upload(CustomerEntry entry, params Action<Form>[] answers)
+		/// <summary>Presses Upload, with answers for the dialogs it opens; gives their texts.</summary>
+		static List<string> Upload(CustomerEntry entry, params Action<Form>[] answers)
 		{
 			using (var dialogs = new Dialogs(answers))
 			{
 				Control<Button>(entry, "buttonUpload").PerformClick();
 				Assert.Equal(answers.Length, dialogs.Shown.Count);
+				return dialogs.Shown;
 			}
 		}
 
@@ -120,11 +123,7 @@ namespace LicenseScanner.Tests
 			{
 				CustomerEntry entry = TestScan(form);
 				entry.BuyerLastName = "";
-				using (var dialogs = new Dialogs(Dialogs.OK))
-				{
-					Control<Button>(entry, "buttonUpload").PerformClick();
-					Assert.Contains("upload of the customer to PowerSales failed", dialogs.Shown.Single());
-				}
+				Assert.Contains("upload of the customer to PowerSales failed", Upload(entry, Dialogs.OK).Single());
 				Assert.False(entry.IsDisposed);
 				Assert.Equal("Test", entry.BuyerFirstName);
 				Assert.Empty(Application.OpenForms.OfType<aaXchangeData>());

@@ -135,9 +135,9 @@ namespace LicenseScanner.Tests
 
 		/// <summary>
 		/// A new ScannerForm signed in with login (null: no login.config), with a fresh start's statics.
-		/// The dialogs' first answer is for the message about regsvr32, which Mono shows at every start.
+		/// The caller's Dialogs answer what it asks, first the message about regsvr32, which Mono shows at every start.
 		/// </summary>
-		public static ScannerForm Start(PowerSalesFixture powerSales, string[] login, Dialogs dialogs)
+		public static ScannerForm StartAnswered(PowerSalesFixture powerSales, string[] login)
 		{
 			if (login == null)
 				File.Delete(LoginFile);
@@ -151,8 +151,8 @@ namespace LicenseScanner.Tests
 
 		public static ScannerForm Start(PowerSalesFixture powerSales, string[] login)
 		{
-			using (var dialogs = new Dialogs(Dialogs.OK))
-				return Start(powerSales, login, dialogs);
+			using (new Dialogs(Dialogs.OK))
+				return StartAnswered(powerSales, login);
 		}
 
 		public static readonly string[] Dealer1001 = { "1001", "sales", "secret" };

@@ -34,7 +34,7 @@ namespace LicenseScanner.Tests
 		public void FirstRunAsksForTheLoginAndWritesLoginConfig()
 		{
 			using (var dialogs = new Dialogs(Dialogs.OK, Dialogs.OK, EnterLogin(Program.Dealer1001)))
-			using (ScannerForm form = Program.Start(powerSales, null, dialogs))
+			using (ScannerForm form = Program.StartAnswered(powerSales, null))
 			{
 				Assert.Contains("There is no login information", dialogs.Shown[1]);
 				Assert.Equal(Program.Dealer1001, File.ReadAllLines(Program.LoginFile));
@@ -48,7 +48,7 @@ namespace LicenseScanner.Tests
 		{
 			string[] wrong = { "1001", "sales", "wrong" };
 			using (var dialogs = new Dialogs(Dialogs.OK, Dialogs.Press(DialogResult.Yes), EnterLogin(Program.Dealer2002, wrong)))
-			using (ScannerForm form = Program.Start(powerSales, wrong, dialogs))
+			using (ScannerForm form = Program.StartAnswered(powerSales, wrong))
 			{
 				Assert.Contains("Login information is incorrect", dialogs.Shown[1]);
 				Assert.Equal(Program.Dealer2002, File.ReadAllLines(Program.LoginFile));
