@@ -834,7 +834,7 @@ namespace LicenseScanner
                     int cnt = 0;
                     int totalCnt = 0;
                     MemoryStream memoryStream = new MemoryStream();
-                    if (webResponse.ContentLength > 0)
+                    if (webResponse.ContentLength != 0)
                     {
                         while ((cnt = webResponse.GetResponseStream().Read(buffer, 0, buffer.Length)) != 0)
                         {
@@ -842,6 +842,7 @@ namespace LicenseScanner
                             memoryStream.Write(buffer, 0, cnt);
                         }
                     }
+                    webResponse.Close();
                     FileStream content = new FileStream(to, FileMode.Create);
                     buffer = memoryStream.ToArray();
                     content.Write(buffer, 0, buffer.Length);

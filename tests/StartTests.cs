@@ -76,17 +76,35 @@ namespace LicenseScanner.Tests
 			byte[] served = { 1, 2, 3, 4, 5 };
 			new Thread(() =>
 			{
-				HttpListenerContext context = listener.GetContext();
-				context.Response.ContentLength64 = served.Length;
-				context.Response.OutputStream.Write(served, 0, served.Length);
-				context.Response.Close();
+				try
+				{
+					while (true)
+					{
+						HttpListenerContext context = listener.GetContext();
+						if (context.Request.Url.AbsolutePath == "/chunked.jpg")
+							context.Response.SendChunked = true;
+						else
+							context.Response.ContentLength64 = served.Length;
+						context.Response.OutputStream.Write(served, 0, served.Length);
+						context.Response.Close();
+					}
+				}
+				catch (Exception)
+				{
+					// the listener is closed
+				}
 			}).Start();
 			string to = Path.GetTempFileName();
 			var files = new ScannerForm.FileHandler();
 			try
 			{
-				Assert.True(files.DownloadFile(folder + "license.jpg", to));
-				Assert.Equal(served, File.ReadAllBytes(to));
+				// more downloads from one server than it keeps connections to, then one sent without its length
+				foreach (string name in new[] { "license.jpg", "license.jpg", "license.jpg", "chunked.jpg" })
+				{
+					File.Delete(to);
+					Assert.True(files.DownloadFile(folder + name, to));
+					Assert.Equal(served, File.ReadAllBytes(to));
+				}
 				Assert.False(files.DownloadFile("http://localhost:1/license.jpg", to));
 			}
 			finally
