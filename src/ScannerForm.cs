@@ -580,7 +580,7 @@ namespace LicenseScanner
 				pf.Label2Text="Processing Card";
 				pf.ProgressBarValue = (3*roatateCnt)+2;
 
-				err = mSDK_IDData.ProcState(imageName, region);
+				err = mSDK_IDData.ProcState(imgPath, region);
 				if (err == -2)
 				{
 					pf.ProgressBarValue=(3*roatateCnt)+3;

@@ -112,7 +112,7 @@ namespace SCANWLib
 	public class IdDataClass : ScanWLibrary
 	{
 		Dictionary<string, string> detected;
-		string detectedName;
+		string detectedPath;
 		int detectedRegion = -1;
 		Dictionary<string, string> processed;
 
@@ -137,7 +137,7 @@ namespace SCANWLib
 		{
 			lock (SLibExClass.Scanned)
 				SLibExClass.Scanned.TryGetValue(Path.GetFullPath(imagePath), out detected);
-			detectedName = Path.GetFileName(imagePath);
+			detectedPath = Path.GetFullPath(imagePath);
 			string state = detected == null ? "" : Field(detected, "State");
 			detectedRegion = -1;
 			if (state.Length > 0)
@@ -149,10 +149,10 @@ namespace SCANWLib
 			return detectedRegion;
 		}
 
-		/// <summary>1 when the region was detected on the scanned card named imageName, -2 otherwise.</summary>
-		public int ProcState(string imageName, int region)
+		/// <summary>1 when the region was detected on the scanned card at imagePath, -2 otherwise.</summary>
+		public int ProcState(string imagePath, int region)
 		{
-			if (detected == null || region < 0 || region != detectedRegion || imageName != detectedName)
+			if (detected == null || region < 0 || region != detectedRegion || Path.GetFullPath(imagePath) != detectedPath)
 				return -2;
 			processed = detected;
 			return 1;
