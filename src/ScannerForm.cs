@@ -8,6 +8,8 @@ using LicenseScanner.Controls;
 using System.Text.RegularExpressions;
 using System.Threading;
 using System.Net;
+using System.Security.Cryptography;
+using System.Text;
 
 namespace LicenseScanner
 {
@@ -120,7 +122,7 @@ namespace LicenseScanner
                 _li = new LoginInfo();
                 _li.DealerId = sr.ReadLine();
                 _li.UserName = sr.ReadLine();
-                _li.Password = sr.ReadLine();
+                _li.Password = unprotectPassword(sr.ReadLine());
                 sr.Close();
             }
 
@@ -266,8 +268,26 @@ namespace LicenseScanner
                 StreamWriter sw = new StreamWriter(loginFile.FullName);
                 sw.WriteLine(_li.DealerId);
                 sw.WriteLine(_li.UserName);
-                sw.WriteLine(_li.Password);
+                sw.WriteLine(protectPassword(_li.Password));
                 sw.Close();
+            }
+        }
+
+        // login.config keeps the password encrypted for the Windows user
+        private static string protectPassword(string password)
+        {
+            return Convert.ToBase64String(ProtectedData.Protect(Encoding.UTF8.GetBytes(password), null, DataProtectionScope.CurrentUser));
+        }
+
+        private static string unprotectPassword(string line)
+        {
+            try
+            {
+                return Encoding.UTF8.GetString(ProtectedData.Unprotect(Convert.FromBase64String(line), null, DataProtectionScope.CurrentUser));
+            }
+            catch (System.Exception)
+            {
+                return line; // a password written before it was encrypted
             }
         }
 

@@ -30,6 +30,15 @@ namespace LicenseScanner.Tests
 			};
 		}
 
+		/// <summary>The dealer id, user name and password that the next start reads from login.config.</summary>
+		static string[] LoginOnRestart()
+		{
+			Program.Set(null, "_li", null);
+			using (new Dialogs(Dialogs.OK))
+			using (new ScannerForm())
+				return new[] { ScannerForm.Login.DealerId, ScannerForm.Login.UserName, ScannerForm.Login.Password };
+		}
+
 		[Fact]
 		public void FirstRunAsksForTheLoginAndWritesLoginConfig()
 		{
@@ -37,10 +46,11 @@ namespace LicenseScanner.Tests
 			using (ScannerForm form = Program.StartAnswered(powerSales, null))
 			{
 				Assert.Contains("There is no login information", dialogs.Shown[1]);
-				Assert.Equal(Program.Dealer1001, File.ReadAllLines(Program.LoginFile));
 				Assert.Equal("sales", ScannerForm.Login.UserName);
 				Assert.True(dialogs.Done);
 			}
+			Assert.DoesNotContain("secret", File.ReadAllText(Program.LoginFile));
+			Assert.Equal(Program.Dealer1001, LoginOnRestart());
 		}
 
 		[Fact]
@@ -51,10 +61,10 @@ namespace LicenseScanner.Tests
 			using (ScannerForm form = Program.StartAnswered(powerSales, wrong))
 			{
 				Assert.Contains("Login information is incorrect", dialogs.Shown[1]);
-				Assert.Equal(Program.Dealer2002, File.ReadAllLines(Program.LoginFile));
 				Assert.False(ScannerForm.AaXchange);
 				Assert.True(dialogs.Done);
 			}
+			Assert.Equal(Program.Dealer2002, LoginOnRestart());
 		}
 
 		[Fact]
@@ -64,10 +74,10 @@ namespace LicenseScanner.Tests
 			using (var dialogs = new Dialogs(EnterLogin(Program.Dealer2002, Program.Dealer1001), Dialogs.OK))
 			{
 				((MenuItem)Program.Get(form, "fileChangeLogin")).PerformClick();
-				Assert.Equal(Program.Dealer2002, File.ReadAllLines(Program.LoginFile));
 				Assert.Contains("Please restart", dialogs.Shown[1]);
 				Assert.True(dialogs.Done);
 			}
+			Assert.Equal(Program.Dealer2002, LoginOnRestart());
 		}
 	}
 }
