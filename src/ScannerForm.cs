@@ -543,14 +543,14 @@ namespace LicenseScanner
 						} 
 						else
 						{
-							scanCard();
+							if (!scanCard()) return;
                             pf = new ProgressForm("Scanning License Data", "Please Wait", "");
                             pf.ProgressBarMaximum = 13;
                             pf.Show();
                             pf.ProgressBarValue = 0;
 
                             extractData(pf);
-                            pf.Hide();
+                            pf.Close();
                             pf = null;    
                         }
 					}
@@ -576,7 +576,7 @@ namespace LicenseScanner
 			}
         }
 
-		private void scanCard()
+		private bool scanCard()
 		{
 			
 			mSDK_SLib.ScanHeight = (-1);
@@ -584,6 +584,11 @@ namespace LicenseScanner
 			mSDK_SLib.ScannerColorScheme =0x0004;
 			mSDK_SLib.Resolution = 300;
 			int err = mSDK_SLib.ScanToFileEx(imgPath);
+			if (err != 1)
+			{
+				handleError("ScanToFileEx", err);
+			}
+			return err == 1;
 		}
 
 		private void extractData(ProgressForm pf)
