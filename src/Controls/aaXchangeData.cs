@@ -2,6 +2,7 @@ using System;
 using System.ComponentModel;
 using System.Diagnostics;
 using System.Drawing;
+using System.Text;
 using System.Windows.Forms;
 
 namespace LicenseScanner.Controls
@@ -20,11 +21,10 @@ namespace LicenseScanner.Controls
 			InitializeComponent();
 			customerId = CustomerId;
 			webBrowser1.Navigated += new WebBrowserNavigatedEventHandler(webBrowser1_Navigated);
-			webBrowser1.Navigate(string.Format("{0}?txtDealerid={1}&txtUserName={2}&txtPassword={3}",
-				ScannerForm.Server,
-				ScannerForm.Login.DealerId,
-				ScannerForm.Login.UserName,
-				ScannerForm.Login.Password));
+			webBrowser1.Navigate(ScannerForm.Server, null, Encoding.UTF8.GetBytes(string.Format("txtDealerid={0}&txtUserName={1}&txtPassword={2}",
+				Uri.EscapeDataString(ScannerForm.Login.DealerId),
+				Uri.EscapeDataString(ScannerForm.Login.UserName),
+				Uri.EscapeDataString(ScannerForm.Login.Password))), "Content-Type: application/x-www-form-urlencoded\r\n");
 		}
 
 		protected override void Dispose(bool disposing)
