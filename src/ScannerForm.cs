@@ -594,22 +594,22 @@ namespace LicenseScanner
 		private void extractData(ProgressForm pf)
 		{
 			int err;
-            int roatateCnt;
+            int rotateCnt;
 
-			for(roatateCnt=0; roatateCnt<4;roatateCnt++)
+			for(rotateCnt=0; rotateCnt<4;rotateCnt++)
 			{
 				pf.Label2Text="Detecting State";
-				pf.ProgressBarValue = (3*roatateCnt)+1;
+				pf.ProgressBarValue = (3*rotateCnt)+1;
 
 				int region = mSDK_IDData.AutoDetectState(imgPath);
 				pf.Label2Text="Processing Card";
-				pf.ProgressBarValue = (3*roatateCnt)+2;
+				pf.ProgressBarValue = (3*rotateCnt)+2;
 
 				err = mSDK_IDData.ProcState(imgPath, region);
 				if (err == -2)
 				{
-					pf.ProgressBarValue=(3*roatateCnt)+3;
-					pf.Label2Text = string.Format("Rotating Image {0} degrees", ((roatateCnt+1)*90));
+					pf.ProgressBarValue=(3*rotateCnt)+3;
+					pf.Label2Text = string.Format("Rotating Image {0} degrees", ((rotateCnt+1)*90));
 					mSDK_Image.RotateImage("", 1, 0, "");
 				} 
 				else if (err != 1)
