@@ -333,7 +333,7 @@ namespace LicenseScanner
 				==DialogResult.Yes)
 			{
                 Trace.WriteLine("CODEBASE:" + System.Reflection.Assembly.GetExecutingAssembly().CodeBase);
-                Process p = Process.Start(System.Reflection.Assembly.GetExecutingAssembly().CodeBase);
+                Process.Start(System.Reflection.Assembly.GetExecutingAssembly().CodeBase);
             }
 			Application.Exit();
 		}
@@ -857,13 +857,11 @@ namespace LicenseScanner
                     HttpWebResponse webResponse = webRequest.GetResponse() as HttpWebResponse;
                     byte[] buffer = new byte[1000];
                     int cnt = 0;
-                    int totalCnt = 0;
                     MemoryStream memoryStream = new MemoryStream();
                     if (webResponse.ContentLength != 0)
                     {
                         while ((cnt = webResponse.GetResponseStream().Read(buffer, 0, buffer.Length)) != 0)
                         {
-                            totalCnt += cnt;
                             memoryStream.Write(buffer, 0, cnt);
                         }
                     }
