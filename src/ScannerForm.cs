@@ -36,17 +36,17 @@ namespace LicenseScanner
         private System.Windows.Forms.MenuItem menuItem6;
         private System.Windows.Forms.MenuItem menuContextQuit;
         private System.Windows.Forms.MainMenu mainMenu1;
-        private System.Windows.Forms.MenuItem menuItem1;
+        private System.Windows.Forms.MenuItem menuFile;
         private System.Windows.Forms.MenuItem fileChangeLogin;
         private System.Windows.Forms.MenuItem menuItem4;
         private System.Windows.Forms.MenuItem menuFileExit;
-        private System.Windows.Forms.MenuItem menuItem2;
+        private System.Windows.Forms.MenuItem menuHelp;
         private System.Windows.Forms.MenuItem menuHelpAbout;
         private System.Windows.Forms.Label label1;
         private System.Windows.Forms.MenuItem menuTest;
         private System.ComponentModel.IContainer components;
         private System.Windows.Forms.MenuItem menuTestScanLicense;
-        private System.Windows.Forms.MenuItem menuItem5;
+        private System.Windows.Forms.MenuItem menuFileCalibrate;
         private System.Windows.Forms.MenuItem menuItem7;
         private static string _server = null;
         internal static string Server
@@ -367,15 +367,15 @@ namespace LicenseScanner
             this.menuItem6 = new System.Windows.Forms.MenuItem();
             this.menuContextQuit = new System.Windows.Forms.MenuItem();
             this.mainMenu1 = new System.Windows.Forms.MainMenu(this.components);
-            this.menuItem1 = new System.Windows.Forms.MenuItem();
-            this.menuItem5 = new System.Windows.Forms.MenuItem();
+            this.menuFile = new System.Windows.Forms.MenuItem();
+            this.menuFileCalibrate = new System.Windows.Forms.MenuItem();
             this.menuItem7 = new System.Windows.Forms.MenuItem();
             this.fileChangeLogin = new System.Windows.Forms.MenuItem();
             this.menuItem4 = new System.Windows.Forms.MenuItem();
             this.menuFileExit = new System.Windows.Forms.MenuItem();
             this.menuTest = new System.Windows.Forms.MenuItem();
             this.menuTestScanLicense = new System.Windows.Forms.MenuItem();
-            this.menuItem2 = new System.Windows.Forms.MenuItem();
+            this.menuHelp = new System.Windows.Forms.MenuItem();
             this.menuHelpAbout = new System.Windows.Forms.MenuItem();
             this.label1 = new System.Windows.Forms.Label();
             this.SuspendLayout();
@@ -434,26 +434,26 @@ namespace LicenseScanner
             // mainMenu1
             //
             this.mainMenu1.MenuItems.AddRange(new System.Windows.Forms.MenuItem[] {
-            this.menuItem1,
+            this.menuFile,
             this.menuTest,
-            this.menuItem2});
+            this.menuHelp});
             //
-            // menuItem1
+            // menuFile
             //
-            this.menuItem1.Index = 0;
-            this.menuItem1.MenuItems.AddRange(new System.Windows.Forms.MenuItem[] {
-            this.menuItem5,
+            this.menuFile.Index = 0;
+            this.menuFile.MenuItems.AddRange(new System.Windows.Forms.MenuItem[] {
+            this.menuFileCalibrate,
             this.menuItem7,
             this.fileChangeLogin,
             this.menuItem4,
             this.menuFileExit});
-            this.menuItem1.Text = "&File";
+            this.menuFile.Text = "&File";
             //
-            // menuItem5
+            // menuFileCalibrate
             //
-            this.menuItem5.Index = 0;
-            this.menuItem5.Text = "Calibrate";
-            this.menuItem5.Click += new System.EventHandler(this.menuContextCalibrate_Click);
+            this.menuFileCalibrate.Index = 0;
+            this.menuFileCalibrate.Text = "Calibrate";
+            this.menuFileCalibrate.Click += new System.EventHandler(this.menuContextCalibrate_Click);
             //
             // menuItem7
             //
@@ -491,12 +491,12 @@ namespace LicenseScanner
             this.menuTestScanLicense.Text = "&Scan License";
             this.menuTestScanLicense.Click += new System.EventHandler(this.menuTestScanLicense_Click);
             //
-            // menuItem2
+            // menuHelp
             //
-            this.menuItem2.Index = 2;
-            this.menuItem2.MenuItems.AddRange(new System.Windows.Forms.MenuItem[] {
+            this.menuHelp.Index = 2;
+            this.menuHelp.MenuItems.AddRange(new System.Windows.Forms.MenuItem[] {
             this.menuHelpAbout});
-            this.menuItem2.Text = "&Help";
+            this.menuHelp.Text = "&Help";
             //
             // menuHelpAbout
             //

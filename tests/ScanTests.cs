@@ -134,13 +134,13 @@ namespace LicenseScanner.Tests
 			Assert.Equal(0, scanner.PaperInTray);
 			Assert.Null(Entry);
 
-			foreach (string menu in new[] { "menuItem5", "menuContextClean" })
+			foreach (string menu in new[] { "menuFileCalibrate", "menuContextClean" })
 			{
 				PutCard(200, "");
 				using (var dialogs = new Dialogs(Dialogs.OK))
 				{
 					((MenuItem)Program.Get(form, menu)).PerformClick();
-					Assert.Contains(menu == "menuItem5" ? "insert the calibration card" : "insert the Cleaner card", dialogs.Shown.Single());
+					Assert.Contains(menu == "menuFileCalibrate" ? "insert the calibration card" : "insert the Cleaner card", dialogs.Shown.Single());
 				}
 				Assert.Equal(0, scanner.PaperInTray);
 			}
